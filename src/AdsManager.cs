@@ -157,6 +157,7 @@ public class AdsManager {
 
 	#region Hey Zap
 	public static void ShowHZInterstitialAd() {
+		HZInterstitialAd.show("default");
 	}
 	
 	public static void ShowHZVideoAd() {

@@ -8,14 +8,14 @@ using Xunit;
 // each test reads the calls that reach the stand-ins.
 public class AdsManagerTests {
 	private StringWriter log = new StringWriter();
+	private string[] setUp;
 
 	public AdsManagerTests() {
 		if (GameObject.Find("Controller") == null) {
 			new GameObject("Controller").AddComponent<AdvertisementHandler>();
 		}
 		Console.SetOut(log);
-		AdsManager.OnEnable();
-		AdsManager.GetInstance().InitiateAds();
+		setUp = Calls(AdsManager.OnEnable, AdsManager.GetInstance().InitiateAds);
 	}
 
 	private string[] Calls(params Action[] calls) {
@@ -37,7 +37,7 @@ public class AdsManagerTests {
 			"AdvertisementHandler.Instantiate(YOUR_ADMOB_BANNER_UNIT_ID, YOUR_ADMOB_INTERSTITIAL_UNIT_ID, BANNER, HORIZONTAL, TOP, CENTER_HORIZONTAL, False, SLIDE_IN_LEFT, FADE_OUT, LOW)",
 			"AdvertisementHandler.EnableAds()",
 			"AdvertisementHandler.InitStartApp(YOUR_STARTAPP_DEV_ID, YOUR_STARTAPP_APP_ID)",
-		}, log.ToString().Split(Environment.NewLine, StringSplitOptions.RemoveEmptyEntries));
+		}, setUp);
 		Assert.Equal(new[] { "CBBinding.pause(True)", "CBBinding.destroy()" }, Calls(() => AdsManager.OnApplicationPause(true), AdsManager.OnDisable));
 	}
 

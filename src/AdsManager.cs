@@ -204,8 +204,8 @@ public class AdsManager {
 	#region Show Ads and Change Periodically
 	public static void ShowAd() {
 		// Rnd starts at -1, so the first call matches no case and shows nothing; values 0 through
-		// 8 each pick one provider, and after 8 it wraps back to -1.
-		if (Rnd > 8) Rnd = -1;			// Set When All the Ads have been shown once
+		// 8 each pick one provider, and after 8 it wraps back to 0.
+		if (Rnd > 8) Rnd = 0;			// Set When All the Ads have been shown once
 		switch(Rnd) {
 			case(0):
 				HZInterstitialAd.show("default");

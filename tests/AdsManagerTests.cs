@@ -93,8 +93,8 @@ public class AdsManagerTests {
 			"AdvertisementHandler.ShowAdMobInterstitialAds()",
 			"AdvertisementHandler.ShowAirPushSmartWallAd()",
 			"AdvertisementHandler.ShowStartAppAds()",
-			"",
 			"HZInterstitialAd.show(default)",
+			"AdvertisementHandler.ShowAlertAd(YOUR_LEADBOLT_ALERT_ID)",
 		}, shown);
 	}
 

@@ -15,8 +15,8 @@ public class AdsManager {
 	private static string STARTAPP_DEV_ID = "YOUR_STARTAPP_DEV_ID";
 	private static string STARTAPP_APP_ID = "YOUR_STARTAPP_APP_ID";
 	
-	private static string CHARTBOOSR_APP_ID = "YOUR_CHARTBOOST_APP_ID";
-	private static string CHARTBOOSR_SIGN_ID = "YOUR_CHARTBOOST_APP_SIGNATURE";
+	private static string CHARTBOOST_APP_ID = "YOUR_CHARTBOOST_APP_ID";
+	private static string CHARTBOOST_SIGN_ID = "YOUR_CHARTBOOST_APP_SIGNATURE";
 	
 	private static string LEADBOLT_ALERT_ID = "YOUR_LEADBOLT_ALERT_ID";
 	private static string LEADBOLT_INTERSTITIAL_ID = "YOUR_LEADBOLT_INTERSTITIAL_ID";
@@ -55,7 +55,7 @@ public class AdsManager {
 		
 		// Chartboost must be initialised before the interstitial and more-apps caches below are
 		// requested.
-		Chartboost.CBBinding.init(CHARTBOOSR_APP_ID, CHARTBOOSR_SIGN_ID);
+		Chartboost.CBBinding.init(CHARTBOOST_APP_ID, CHARTBOOST_SIGN_ID);
 		Chartboost.CBBinding.cacheInterstitial( "Default");
 		Chartboost.CBBinding.cacheMoreApps();
 	}

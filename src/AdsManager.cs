@@ -23,7 +23,7 @@ public class AdsManager {
 	private static string LEADBOLT_OFFERWALL_ID = "YOUR_LEADBOLT_OFFERWALL_ID";
 	private static string LEADBOLT_AUDIO_ID = "YOUR_LEADBOLT_AUDIO_ID";
 	
-	private static string HeyzAp_ID = "YOUR_HEYZAP_PUBLISHER_ID";
+	private static string HEYZAP_ID = "YOUR_HEYZAP_PUBLISHER_ID";
 	/*---------------------------------------------------------------------------*/
 	
 	/*---------------------- For Constant Ad Change Purpose ---------------------*/
@@ -51,7 +51,7 @@ public class AdsManager {
 	}
 	
 	public static void OnEnable() {
-		HeyzapAds.start(HeyzAp_ID, HeyzapAds.FLAG_NO_OPTIONS);			// set HeyZap Video AD
+		HeyzapAds.start(HEYZAP_ID, HeyzapAds.FLAG_NO_OPTIONS);			// set HeyZap Video AD
 		
 		// Chartboost must be initialised before the interstitial and more-apps caches below are
 		// requested.

@@ -40,7 +40,7 @@ public class Share : MonoBehaviour {
 }
 	#endregion END
 	
-	#region Lead Bolt Onxunity 
+	#region Lead Bolt Interstitial
 	public static void leadBoltInstertitial() {
 	}
 	#endregion END
@@ -50,7 +50,7 @@ public class Share : MonoBehaviour {
 	}
 	#endregion END
 	
-	#region Admob Interstatial
+	#region Admob Interstitial
 	public static void ShowAdmob() {
 	}
 	#endregion END
